@@ -1,6 +1,4 @@
 // Plays the game's part: the scene and the ads named in args, then each job.
-using System;
-using System.Linq;
 using UnityEngine;
 using UnityEngine.Advertisements;
 

@@ -39,7 +39,7 @@ public class AdsMgr
         {
             if (resultCallback != null)
             {
-                resultCallback(1);
+                resultCallback(res == ShowResult.Finished ? 1 : 0);
             }
         };
         if (Advertisement.IsReady(rewardedVideo))
@@ -61,9 +61,7 @@ public class AdsMgr
         // Seeds with seconds since 1970, so two calls to Init within the same second give the same
         // sequence.
         _random = new System.Random((int)(DateTime.Now - new DateTime(1970, 1, 1)).TotalSeconds);
-        // GameObject.Find returns null if no such object exists, and the next call would then
-        // throw.
-        sUnityRequestAd = GameObject.Find("XiaoMiSDK").GetComponent<UnityRequestAd>();
+        sUnityRequestAd = GameObject.Find("XiaoMiSDK")?.GetComponent<UnityRequestAd>();
     }
    
     //start

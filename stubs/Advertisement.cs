@@ -1,12 +1,11 @@
-// Stand-in for Unity Ads: the game puts the loaded placement ids in Advertisement.loaded.
-using System;
-using System.Collections.Generic;
+// Stand-in for Unity Ads: the game sets the loaded placement ids and how the next ad ends.
 
 namespace UnityEngine.Advertisements
 {
     public enum ShowResult
     {
-        Finished
+        Finished,
+        Skipped
     }
 
     public class ShowOptions
@@ -17,6 +16,7 @@ namespace UnityEngine.Advertisements
     public static class Advertisement
     {
         public static readonly HashSet<string> loaded = new HashSet<string>();
+        public static ShowResult result;
 
         public static bool IsReady(string placementId = "video")
         {
@@ -31,7 +31,7 @@ namespace UnityEngine.Advertisements
         public static void Show(string placementId, ShowOptions options)
         {
             Console.WriteLine("Unity Ads " + placementId);
-            options.resultCallback(ShowResult.Finished);
+            options.resultCallback(result);
         }
     }
 }

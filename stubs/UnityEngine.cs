@@ -1,5 +1,4 @@
 // Stand-in for the Unity engine: a scene of GameObjects and their components.
-using System.Collections.Generic;
 
 namespace UnityEngine
 {
@@ -17,7 +16,7 @@ namespace UnityEngine
 
     public class GameObject
     {
-        static readonly List<GameObject> scene = new List<GameObject>();
+        public static readonly List<GameObject> scene = new List<GameObject>();
         readonly List<MonoBehaviour> components = new List<MonoBehaviour>();
         readonly string name;
 

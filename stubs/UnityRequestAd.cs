@@ -1,5 +1,4 @@
 // Stand-in for the XiaoMi ad SDK's component: the game sets which ads have loaded.
-using System;
 using UnityEngine;
 
 public class UnityRequestAd : MonoBehaviour

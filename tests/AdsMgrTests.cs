@@ -1,6 +1,3 @@
-using System;
-using System.IO;
-using System.Linq;
 using UnityEngine;
 using UnityEngine.Advertisements;
 using Xunit;
@@ -51,6 +48,9 @@ public class AdsMgrTests
         AdsMgr.Init();
         Assert.False(AdsMgr.PlaySplashAds(null));
         AdsMgr.ToAppShop();
+        GameObject.scene.Clear();
+        AdsMgr.Init();
+        Assert.False(AdsMgr.PlaySplashAds(null));
         Assert.Equal("", output.ToString());
     }
 
@@ -69,7 +69,10 @@ public class AdsMgrTests
     {
         Assert.False(AdsMgr.PlayRewardVideoAds(null));
         Advertisement.loaded.Add(AdsMgr.video);
+        Advertisement.result = ShowResult.Skipped;
         Assert.True(AdsMgr.PlayRewardVideoAds(null));
+        AdsMgr.PlayRewardVideoAds(r => Assert.Equal(0, r));
+        Advertisement.result = ShowResult.Finished;
         Assert.Equal(new[] { "Unity Ads video" }, Play(AdsMgr.PlayRewardVideoAds));
         sdk.rewardVideoLoaded = true;
         Advertisement.loaded.Add(AdsMgr.rewardedVideo);
